@@ -306,7 +306,7 @@ public class IABPluginManager : MonoBehaviour
 
         foreach (GooglePurchase purchase in purchases)
         {
-            if (purchase.purchaseState == GooglePurchase.GooglePurchaseState.purchased) // 0 - purchased, 1 - canceled, 2 - refunded
+            if (purchase.purchaseState == GooglePurchase.GooglePurchaseState.Purchased) // 0 - purchased, 1 - canceled, 2 - refunded
             {
                 // Bottom Screen
                 if (purchase.productId == IABPluginManager.GetProductID(eProducts.NoAds))
@@ -328,7 +328,7 @@ public class IABPluginManager : MonoBehaviour
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.UnlockAllSpells))
                 {
-                    for (int i = (int)PlayerManager.eSpellEnums.FireBlast; i < (int)PlayerManager.eSpellEnums.MaxSpells; i++)
+                    for (int i = (int)PlayerManager.eSpells.FireBall; i < (int)PlayerManager.eSpells.Total; i++)
                     {
                         PlayerManager.GetStats().SetUnlockedSpell(i, true, false);
                     }
@@ -339,7 +339,7 @@ public class IABPluginManager : MonoBehaviour
                     GameManager.settings.bUnlockAll = true;
                     GameManager.settings.bNoAds = true;
                     AdMobPluginManager.Hide();
-                    for (int i = (int)PlayerManager.eSpellEnums.FireBlast; i < (int)PlayerManager.eSpellEnums.MaxSpells; i++)
+                    for (int i = (int)PlayerManager.eSpells.FireBall; i < (int)PlayerManager.eSpells.Total; i++)
                     {
                         PlayerManager.GetStats().SetUnlockedSpell(i, true, false);
                     }
@@ -353,47 +353,47 @@ public class IABPluginManager : MonoBehaviour
                 // Top Screen - Spells
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.FireBallSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.FireBlast, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.FireBall, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.FireWallSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.FireWall, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.FireWall, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.LightningBallSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.LightningBrick, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.LightningBall, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.LightningBoltSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.LightningBeam, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.LightningBolt, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.RainbowBallSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.RainbowBrick, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.RainbowBall, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.WhirlwindSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.Whirlwind, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.Whirlwind, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.BlackHoleSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.BlackHole, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.BlackHole, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.SlowdownSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.Slowdown, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.Slowdown, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.ParalysisSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.Paralysis, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.Paralysis, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.ShieldSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.Shield, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.Shield, true, true);
                 }
                 else if (purchase.productId == IABPluginManager.GetProductID(eProducts.ForceShieldSpell))
                 {
-                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpellEnums.ForceShield, true, true);
+                    PlayerManager.GetStats().SetUnlockedSpell((int)PlayerManager.eSpells.ForceShield, true, true);
                 }
 
                 // Top Screen - Chapters

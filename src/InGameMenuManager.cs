@@ -161,13 +161,13 @@ public class InGameMenuManager : MenuManager
 		
 		// Chapter and scene titles are found by adding the chapter or scene index to the first
 		// entry of each string range, so those enum ranges must stay in order with no gaps.
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Chapter1 + (int)GameManager.sceneData.chapter) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.EnduranceIndicator + (int)GameManager.sceneData.chapter) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.ChapterI + (int)GameManager.sceneData.chapter) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.TheVillage + (int)GameManager.sceneData.chapter) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormalDark, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true) * 0.8f;
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1 + (int)GameManager.sceneData.scene) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1_Name + (int)GameManager.sceneData.scene) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI + (int)GameManager.sceneData.scene) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.VillageI + (int)GameManager.sceneData.scene) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormal, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true) * 0.5f + 0.015f;
@@ -319,7 +319,7 @@ public class InGameMenuManager : MenuManager
 			
 			// Labels rely on the advantage strings being declared in the same order as advData,
 			// starting at Resistance.
-			temp = LanguageManager.GetString( (LanguageManager.eStrings)((int)LanguageManager.eStrings.Resistance + i) );
+			temp = LanguageManager.GetString( (LanguageManager.eStrings)((int)LanguageManager.eStrings.AdvResistance + i) );
 			DrawText(new Vector2(pos.x, pos.y - bigButtonSize.y*0.58f), temp, null, GetFontSize(eFontSize.VerySmall), TextAnchor.UpperCenter, MenuManager.textColorActive, true);
 
 			pos.x += bigButtonSize.x*1.25f;
@@ -453,13 +453,13 @@ public class InGameMenuManager : MenuManager
 		var initPos = new Vector2(0.5f,0.91f);
 		var pos = initPos;
 
-		string temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Chapter1 + (int)GameManager.sceneData.chapter) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.EnduranceIndicator + (int)GameManager.sceneData.chapter) );
+		string temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.ChapterI + (int)GameManager.sceneData.chapter) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.TheVillage + (int)GameManager.sceneData.chapter) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormalDark, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true) * 0.8f;
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1 + (int)GameManager.sceneData.scene) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1_Name + (int)GameManager.sceneData.scene) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI + (int)GameManager.sceneData.scene) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.VillageI + (int)GameManager.sceneData.scene) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormal, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true) * 0.5f + 0.015f;
@@ -604,7 +604,7 @@ public class InGameMenuManager : MenuManager
 		if( GUIButton(rect, style2, LanguageManager.GetString(LanguageManager.eStrings.Exit)) || (GameManager.bInputEscapePressed && !AnyActiveDialog()) )
 		{
 			GameManager.bInputEscapePressed = false;
-			MenuManager.sceneNameToLoad = GameManager.GetSceneLoadName((int)eScene.Menu);
+			MenuManager.sceneNameToLoad = GameManager.GetSceneLoadName((int)SceneData.eScene.MainMenu);
 			ChangeCurrentScreen(eMenuScreen.Loading);
 		}
 		
@@ -661,8 +661,8 @@ public class InGameMenuManager : MenuManager
 		
 		if(GameManager.settings.HeyZap)
 		{
-			// This rect is passed to GUIButton in relative units, unlike the pause screen which
-			// converts it with AbsScreenCoord first.
+			// This rect is passed to GUIButton in relative units, as on the pause screen; GUIButton
+			// converts it to pixels.
 			rect = new Rect(0.91f, 0.92f, 0.14f, 0.1f);
 			GUIStyle style4 = GUI.skin.GetStyle("Button_Heyzap");
 			if( GUIButton(rect, style4) )
@@ -693,13 +693,13 @@ public class InGameMenuManager : MenuManager
 
 		PlayerManager.CStats stats = PlayerManager.GetStats();
 		
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Chapter1 + (int)GameManager.sceneData.chapter) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.EnduranceIndicator + (int)GameManager.sceneData.chapter) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.ChapterI + (int)GameManager.sceneData.chapter) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.TheVillage + (int)GameManager.sceneData.chapter) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormalDark, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true) * 0.8f;
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1 + (int)GameManager.sceneData.scene) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1_Name + (int)GameManager.sceneData.scene) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI + (int)GameManager.sceneData.scene) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.VillageI + (int)GameManager.sceneData.scene) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormal, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true);
@@ -879,13 +879,13 @@ public class InGameMenuManager : MenuManager
 		DrawText(pos, temp, textureMisc[2], MenuManager.GetFontSize(eFontSize.Normal), TextAnchor.MiddleLeft, MenuManager.textColorGems, true);
 		
 		pos.x = initPos.x;
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Chapter1 + (int)GameManager.sceneData.chapter) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.EnduranceIndicator + (int)GameManager.sceneData.chapter) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.ChapterI + (int)GameManager.sceneData.chapter) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.TheVillage + (int)GameManager.sceneData.chapter) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormalDark, true);
 		
 		pos.y -= GetFontSize(eFontSize.Normal,true) * 0.8f;
-		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1 + (int)GameManager.sceneData.scene) );
-		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.Scene1_1_Name + (int)GameManager.sceneData.scene) );
+		temp = LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI + (int)GameManager.sceneData.scene) );
+		temp += ": " + LanguageManager.GetString( (LanguageManager.eStrings)((int) LanguageManager.eStrings.VillageI + (int)GameManager.sceneData.scene) );
 		DrawText(pos, temp, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, MenuManager.textColorNormal, true);
 		
 		pos.x = 0.175f;
@@ -1081,7 +1081,7 @@ public class InGameMenuManager : MenuManager
 		
 		if(GameManager.settings.HeyZap)
 		{
-			rect = AbsScreenCoord(0.91f, 0.92f, 0.14f, 0.1f);
+			rect = new Rect(0.91f, 0.92f, 0.14f, 0.1f);
 			style = GUI.skin.GetStyle("Button_Heyzap");
 			if( GUIButton(rect, style) )
 			{

@@ -416,7 +416,7 @@ Application.LoadLevel(GameManager.GetSceneLoadName( 25 ));
 			
 			if (IABPluginManager.IsQueryReady())
 			{
-				productID = IABPluginManager.GetProductID(IABPluginManager.eProducts.Chapter1 + id - 1);
+				productID = IABPluginManager.GetProductID(IABPluginManager.eProducts.ChapterIITheCemetery + id - 1);
 			}
 		}
 
@@ -504,9 +504,9 @@ Application.LoadLevel(GameManager.GetSceneLoadName( 25 ));
 			
 			// Chapter name - subtitle
 			Vector2 pos = new Vector2(windowRect.x, windowRect.y + (windowRect.height) / 2 - 0.11f * sizeFactor);
-			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int)LanguageManager.eStrings.ChapterI_Name + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorNormal);
+			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int)LanguageManager.eStrings.ChapterI + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorNormal);
 			pos.y -= GetFontSize(eFontSize.Normal, true) * 0.8f * sizeFactor;
-			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int)LanguageManager.eStrings.ChapterI_Sub + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorActive);
+			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int)LanguageManager.eStrings.TheVillage + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorActive);
 			
 			if (unlocked)
 			{
@@ -779,9 +779,9 @@ Application.LoadLevel(GameManager.GetSceneLoadName( 25 ));
 			
 			// Scene name - subtitle
 			Vector2 pos = new Vector2(windowRect.x, windowRect.y +(windowRect.height) / 2 - 0.11f * sizeFactor);
-			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI_Name + chapterSelWS.sel * maxSceneSel + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorNormal);
+			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI + chapterSelWS.sel * maxSceneSel + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorNormal);
 			pos.y -= GetFontSize(eFontSize.Normal, true) * 0.8f * sizeFactor;
-			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int) LanguageManager.eStrings.SceneI_Sub + chapterSelWS.sel * maxSceneSel + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorActive);
+			DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)((int) LanguageManager.eStrings.VillageI + chapterSelWS.sel * maxSceneSel + id)), null, GetFontSize(eFontSize.Normal) * sizeFactor, TextAnchor.MiddleCenter, textColorActive);
 
 			if (unlocked)
 			{

@@ -390,6 +390,11 @@ public class MenuManager : MonoBehaviour
 		return GetFontSize(fSize, false);
 	}
 
+	public static void DrawText(Vector2 pos, string str, Texture tex, float sizeY, TextAnchor anchor, Color color)
+	{
+		DrawText(pos, str, tex, sizeY, anchor, color, true);
+	}
+
 	public static void DrawText(Vector2 pos, string str, Texture tex, float sizeY, TextAnchor anchor, Color color, bool bBackground)
 	{
 		float sizeDiffFont;
@@ -731,6 +736,11 @@ public class MenuManager : MonoBehaviour
 		MenuManager.DrawText(new Vector2(0.5f, 0.9f), LanguageManager.GetString(idString), null, MenuManager.GetFontSize(eFontSize.VeryBig), TextAnchor.MiddleCenter, textColorNormalDark, true);
 	}
 	
+	public bool GUIButton(Rect rect, GUIStyle style)
+	{
+		return GUIButton(rect, style, null);
+	}
+
 	public bool GUIButton(Rect rect, GUIStyle style, string str)
 	{
 		if (str != null)
@@ -898,13 +908,13 @@ public class MenuManager : MonoBehaviour
 			// Title
 			windowRect = spellsWS.rect;
 			Vector2 pos = new Vector2(windowRect.x, windowRect.y + windowRect.height / 2 - 0.11f);
-			MenuManager.DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.SpellForceName + id)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorNormal, true);
+			MenuManager.DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Force + id)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorNormal, true);
 			// GetFontSize(..., true) is used for spacing, so line gaps do not change with the font
 			// choice.
 			pos.y -= GetFontSize(eFontSize.Small, true);
 
 			// Upgrade Cost
-			string str = LanguageManager.GetString(LanguageManager.eStrings.Level0 + spell.level - 1) + "  >>";
+			string str = LanguageManager.GetString(LanguageManager.eStrings.SpellLevelI + spell.level - 1) + "  >>";
 			string str2 = spell.forceCost.ToString("N0", LanguageManager.GetCurrentCultureInfo());
 
 			GUIContent content; 
@@ -976,7 +986,7 @@ public class MenuManager : MonoBehaviour
 			}
 			
 			// Description
-			string strLine = string.Format(LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.SpellForceDescription + id)), spell.maxtime);
+			string strLine = string.Format(LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.ForceDesc + id)), spell.maxtime);
 			MenuManager.DrawText(pos, strLine, null, GetFontSize(eFontSize.VerySmall), TextAnchor.UpperCenter, textColorActive, true);
 		}
 		
@@ -1070,7 +1080,7 @@ public class MenuManager : MonoBehaviour
 		// Vars
 		Texture tex;
 		// These three products use the unlock-button texture instead of their own product image.
-		if (id == (int)IABPluginManager.eProducts.Rules || id == (int)IABPluginManager.eProducts.Tips || id == (int)IABPluginManager.eProducts.AllInOne)
+		if (id == (int)IABPluginManager.eProducts.UnlockAllChapters || id == (int)IABPluginManager.eProducts.UnlockAllSpells || id == (int)IABPluginManager.eProducts.UnlockAll)
 			tex = GUI.skin.GetStyle("Button_Unlock").normal.background;
 		else
 			tex = textureProductSel[id];
@@ -1083,13 +1093,13 @@ public class MenuManager : MonoBehaviour
 			// button.
 			switch (id)
 			{
-			case (int)IABPluginManager.eProducts.RemoveAds:
+			case (int)IABPluginManager.eProducts.NoAds:
 				bProductPurchased = GameManager.settings.bNoAds;
 				break;
-			case (int)IABPluginManager.eProducts.GemsDouble24h:
+			case (int)IABPluginManager.eProducts.GemsDoubler:
 				bProductPurchased = GameManager.settings.bGemsDoubler;
 				break;
-			case (int)IABPluginManager.eProducts.AllInOne:
+			case (int)IABPluginManager.eProducts.UnlockAll:
 				bProductPurchased = GameManager.settings.bUnlockAll;
 				break;
 			}
@@ -1130,7 +1140,7 @@ public class MenuManager : MonoBehaviour
 			// Title
 			windowRect = storeSelWS.rect;
 			Vector2 pos = new Vector2(windowRect.x, windowRect.y + windowRect.height / 2 - 0.12f);
-			MenuManager.DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.ProductAllInOneName + id)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorNormal, true);
+			MenuManager.DrawText(pos, LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.RemoveAds + id)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorNormal, true);
 
 			// Payment Method
 			pos = new Vector2(windowRect.x, windowRect.y - 0.23f);
@@ -1162,7 +1172,7 @@ public class MenuManager : MonoBehaviour
 				pos.y -= GetFontSize(eFontSize.Small, true) * 1.2f + 0.03f;
 				
 				// Value
-				str = string.Format(LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.ProductAllInOneDesc + id)), IABPluginManager.GetNGems((IABPluginManager.eProducts)id).ToString("N0", LanguageManager.GetCurrentCultureInfo()));
+				str = string.Format(LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.RemoveAdsDesc + id)), IABPluginManager.GetNGems((IABPluginManager.eProducts)id).ToString("N0", LanguageManager.GetCurrentCultureInfo()));
 				MenuManager.DrawText(pos, str, null, GetFontSize(eFontSize.VerySmall), TextAnchor.MiddleCenter, textColorActive, true);
 			}
 		}
@@ -1231,7 +1241,7 @@ public class MenuManager : MonoBehaviour
 			GameManager.settings.language++;
 			if ((int)GameManager.settings.language >= 5) GameManager.settings.language = LanguageManager.eLanguageSupported.English;
 		}
-		DrawText(new Vector2(pos.x + offsetX + slidOffset.x/2, pos.y), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.ChangeLanguageEnglish + (int)LanguageManager.GetCurrentLanguage())), null, mainFontSize, TextAnchor.MiddleCenter, textColorActive, true);
+		DrawText(new Vector2(pos.x + offsetX + slidOffset.x/2, pos.y), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.English + (int)LanguageManager.GetCurrentLanguage())), null, mainFontSize, TextAnchor.MiddleCenter, textColorActive, true);
 		
 		// Zombie font
 		pos.y -= offsetY;
@@ -1275,7 +1285,7 @@ public class MenuManager : MonoBehaviour
 		float newV = GUI.HorizontalSlider(AbsScreenCoord(rect), (int)GameManager.settings.visualQuality, 0, 2);
 		// The slider value is rounded to an integer 0..2 and stored as the quality enum.
 		GameManager.settings.visualQuality = (GameManager.eQuality)((int)Mathf.Round(newV));
-		DrawText(new Vector2(pos.x + offsetX * 2 + slidOffset.x, pos.y), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.QualityLow + (int)GameManager.settings.visualQuality)), null, mainFontSize, TextAnchor.MiddleLeft, textColorActive, true);
+		DrawText(new Vector2(pos.x + offsetX * 2 + slidOffset.x, pos.y), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Low + (int)GameManager.settings.visualQuality)), null, mainFontSize, TextAnchor.MiddleLeft, textColorActive, true);
 		// Physics quality
 		pos.y -= offsetY;
 		DrawText(new Vector2(pos.x - offsetX, pos.y), LanguageManager.GetString(LanguageManager.eStrings.PhysicsQuality), null, mainFontSize, TextAnchor.MiddleRight, textColorNormal, true);
@@ -1285,7 +1295,7 @@ public class MenuManager : MonoBehaviour
 		GUI.DrawTexture(AbsScreenCoord(new Rect(rect.x + rect.width*0.82f/2, rect.y, rect.width/20, rect.height/2)), textureMisc[(int)eTextureMisc.SliderMark]);
 		newV = GUI.HorizontalSlider(AbsScreenCoord(rect), (int)GameManager.settings.physicsQuality, 0, 2);
 		GameManager.settings.physicsQuality = (GameManager.eQuality)((int)Mathf.Round(newV));
-		DrawText(new Vector2(pos.x + offsetX * 2 + slidOffset.x, pos.y), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.QualityLow + (int)GameManager.settings.physicsQuality)), null, mainFontSize, TextAnchor.MiddleLeft, textColorActive, true);
+		DrawText(new Vector2(pos.x + offsetX * 2 + slidOffset.x, pos.y), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Low + (int)GameManager.settings.physicsQuality)), null, mainFontSize, TextAnchor.MiddleLeft, textColorActive, true);
 
 		// Separator
 		pos.y -= offsetY*0.7f;
@@ -1593,7 +1603,7 @@ public class MenuManager : MonoBehaviour
 	
 	private void RenderHelpScreenRules()
 	{
-		DrawText(new Vector2(0.5f, 0.6f), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Rule1Name + nRule)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorActive, true);
+		DrawText(new Vector2(0.5f, 0.6f), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Rule1 + nRule)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorActive, true);
 		DrawText(new Vector2(0.5f, 0.4f), LanguageManager.GetString(LanguageManager.eStrings.Rule) + " " + (nRule+1) + " / " + maxRules, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorNormal, true);
 		if (GUIButton(new Rect(0.33f, 0.4f, normalButtonSize.x, normalButtonSize.y), GUI.skin.GetStyle("Button_Back"), null))
 			if (nRule > 0) nRule--;
@@ -1603,7 +1613,7 @@ public class MenuManager : MonoBehaviour
 	
 	private void RenderHelpScreenTips()
 	{
-		DrawText(new Vector2(0.5f, 0.6f), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Tip1Desc + nTip)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorActive, true);
+		DrawText(new Vector2(0.5f, 0.6f), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Tip1 + nTip)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorActive, true);
 		DrawText(new Vector2(0.5f, 0.4f), LanguageManager.GetString(LanguageManager.eStrings.Tip) + " " + (nTip+1) + " / " + maxTips, null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorNormal, true);
 		if (GUIButton(new Rect(0.30f, 0.4f, normalButtonSize.x, normalButtonSize.y), GUI.skin.GetStyle("Button_Back"), null))
 			if (nTip > 0) nTip--;
@@ -1764,7 +1774,7 @@ public class MenuManager : MonoBehaviour
 	public virtual bool MenuScreenLoading()
 	{
 		// The loading tip uses the rule name strings, offset by currentTip.
-		DrawText(new Vector2(0.5f, 0.6f), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Rule1Name + currentTip)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorActive, true);
+		DrawText(new Vector2(0.5f, 0.6f), LanguageManager.GetString((LanguageManager.eStrings)(LanguageManager.eStrings.Rule1 + currentTip)), null, GetFontSize(eFontSize.Normal), TextAnchor.MiddleCenter, textColorActive, true);
 		DrawText(new Vector2(0.5f, 0.2f), LanguageManager.GetString(LanguageManager.eStrings.Loading), null, GetFontSize(eFontSize.VeryBig), TextAnchor.MiddleCenter, textColorNormal, true);
 		// This returns true once a full maxTimeChangeScreen (0.5 s) has passed since the change
 		// was requested, which is after both the fade-out and the fade-in.
