@@ -51,7 +51,7 @@ public static class GoogleIABManager
 
 public static class GoogleIAB
 {
-	static readonly List<GooglePurchase> held = new List<GooglePurchase>();
+	internal static readonly List<GooglePurchase> held = new List<GooglePurchase>();
 
 	public static void enableLogging(bool shouldEnable) { }
 

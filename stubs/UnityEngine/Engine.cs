@@ -41,12 +41,15 @@ namespace UnityEngine
 			public Vector4 SHAr;
 		}
 
-		/// <summary>Empties the world: no objects, time 0, no input, empty prefs and logs.</summary>
+		/// <summary>Empties the world: objects destroyed, time 0, no input, empty prefs, logs, purchases and ads.</summary>
 		public static void Reset()
 		{
+			foreach (GameObject g in gameObjects.Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
 			gameObjects.Clear();
 			components.Clear();
 			toDestroy.Clear();
+			GoogleIAB.held.Clear();
+			HeyzapAds.available.Clear();
 			levelToLoad = null;
 			Log.Clear();
 			Gui = new List<GUI.Drawn>();
