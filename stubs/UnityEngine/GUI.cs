@@ -21,8 +21,6 @@ namespace UnityEngine
 	public enum ImagePosition
 	{
 		ImageLeft,
-		ImageAbove,
-		ImageOnly,
 		TextOnly
 	}
 

@@ -98,7 +98,7 @@ namespace UnityEngine
 			}
 		}
 
-		static float Wrap(float degrees)
+		internal static float Wrap(float degrees)
 		{
 			degrees %= 360;
 			if (degrees < 0) degrees += 360;
@@ -131,7 +131,6 @@ namespace UnityEngine
 		public float a;
 
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color(float r, float g, float b) : this(r, g, b, 1) { }
 
 		public static Color black { get { return new Color(0, 0, 0, 1); } }
 		public static Color white { get { return new Color(1, 1, 1, 1); } }

@@ -175,9 +175,10 @@ namespace UnityEngine
 			set { rotation = value; euler = value.eulerAngles; }
 		}
 
+		/// <summary>Read back in 0..360, as in the engine: -10 reads as 350.</summary>
 		public Vector3 localEulerAngles
 		{
-			get { return euler; }
+			get { return new Vector3(Quaternion.Wrap(euler.x), Quaternion.Wrap(euler.y), Quaternion.Wrap(euler.z)); }
 			set { euler = value; rotation = Quaternion.Euler(value.x, value.y, value.z); }
 		}
 
