@@ -219,7 +219,7 @@ public class InGameMenuManager : MenuManager
 		pos.y -= 0.015f;
 		
 		// Five advantage slots, read from PlayerManager.advData[0..4] and matched to the string
-		// range that starts at eStrings.Resistance; this count must match both.
+		// range that starts at eStrings.AdvResistance; this count must match both.
 		int nrAdv = 5;
 		// Centres the row of buttons: each slot takes 1.25 button widths, so the first centre sits
 		// two spacings left of 0.5 for five slots.
@@ -318,7 +318,7 @@ public class InGameMenuManager : MenuManager
 			DrawText(new Vector2(pos.x - bigButtonSize.x*0.058f, pos.y - bigButtonSize.y*0.28f), temp, textureMisc[2], GetFontSize(eFontSize.Small), TextAnchor.MiddleCenter, MenuManager.textColorGems, true);
 			
 			// Labels rely on the advantage strings being declared in the same order as advData,
-			// starting at Resistance.
+			// starting at AdvResistance.
 			temp = LanguageManager.GetString( (LanguageManager.eStrings)((int)LanguageManager.eStrings.AdvResistance + i) );
 			DrawText(new Vector2(pos.x, pos.y - bigButtonSize.y*0.58f), temp, null, GetFontSize(eFontSize.VerySmall), TextAnchor.UpperCenter, MenuManager.textColorActive, true);
 

@@ -2,7 +2,6 @@
 // machines. This class is the host-facing side: the host (the example, the tests) builds scenes,
 // presses the screen and runs frames; the stand-ins record what the game did.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
