@@ -81,9 +81,10 @@ public class ChallengesManager : MonoBehaviour
 		}
 		bChallengesFulfilled = bAll;
 
-		// Fulfilling the challenges opens the next scene, once
+		// Fulfilling the challenges opens the next scene, once; chapters IV and V (scenes 15 and 20)
+		// are sold, so IABPluginManager.CheckPurchasedProducts alone opens them
 		int scene = (int)GameManager.sceneData.scene;
-		if (bChallengesFulfilled && !bNextSceneUnlocked && scene + 1 < GameManager.maxScenes)
+		if (bChallengesFulfilled && !bNextSceneUnlocked && scene + 1 < GameManager.maxScenes && scene + 1 != 15 && scene + 1 != 20)
 		{
 			PlayerManager.GetStats().SetUnlockedScene(scene + 1, true, true);
 			bNextSceneUnlocked = true;

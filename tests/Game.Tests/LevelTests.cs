@@ -440,11 +440,13 @@ public class LevelTests : GameTest
 		Assert.Equal(!fulfilled, Has("YOU'VE FAILED..."));
 	}
 
-	// Fulfilled challenges unlock the next scene in the saved game; the last scene has none.
+	// Fulfilled challenges unlock the next scene in the saved game; the last scene has none, and
+	// the sold chapters (IV from Scene_XV) stay locked.
 	[Theory]
 	[InlineData(SceneData.eScene.Scene_I, true, true)]
 	[InlineData(SceneData.eScene.Scene_I, false, false)]
 	[InlineData(SceneData.eScene.Scene_XXV, true, false)]
+	[InlineData(SceneData.eScene.Scene_XV, true, false)]
 	public void FulfilledChallengesUnlockTheNextScene(SceneData.eScene scene, bool fulfilled, bool unlocked)
 	{
 		Playing(scene);
