@@ -95,8 +95,6 @@ namespace UnityEngine
 		public bool isStatic;
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;

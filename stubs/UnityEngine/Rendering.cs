@@ -10,8 +10,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 
-		/// <summary>The mesh's box in local space, set by the host.</summary>
-		public Vector3 localCenter;
+		/// <summary>The mesh's box size in local space, set by the host; the box is centred on the object.</summary>
 		public Vector3 localSize = new Vector3(1, 1, 1);
 
 		/// <summary>The world box: follows the transform's position and scale.</summary>
@@ -21,7 +20,7 @@ namespace UnityEngine
 			{
 				Vector3 scale = transform.lossyScale;
 				Vector3 size = Vector3.Scale(localSize, scale);
-				return new Bounds(transform.position + Vector3.Scale(localCenter, scale), new Vector3(System.Math.Abs(size.x), System.Math.Abs(size.y), System.Math.Abs(size.z)));
+				return new Bounds(transform.position, new Vector3(System.Math.Abs(size.x), System.Math.Abs(size.y), System.Math.Abs(size.z)));
 			}
 		}
 
