@@ -2015,10 +2015,9 @@ public class LanguageManager : MonoBehaviour
         // upper-cased.
         if (s != null)
         {
-            // ToUpper without arguments uses the thread's current culture, not the entry in
-            // cultureInfo. Letters with accents, such as in "Scène", are upper-cased along with
-            // the rest.
-            s = s.ToUpper();
+            // Upper-cased with the game language's entry in cultureInfo, not the device's culture.
+            // Letters with accents, such as in "Scène", are upper-cased along with the rest.
+            s = s.ToUpper(cultureInfo[(int)lang]);
         }
         return (s);
     }

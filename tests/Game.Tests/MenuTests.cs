@@ -9,6 +9,7 @@ using Xunit;
 public class MenuTests : GameTest, IDisposable
 {
 	static readonly SystemLanguage deviceLanguage = Application.systemLanguage;
+	static readonly CultureInfo deviceCulture = CultureInfo.CurrentCulture;
 
 	public MenuTests()
 	{
@@ -20,6 +21,7 @@ public class MenuTests : GameTest, IDisposable
 	public void Dispose()
 	{
 		Application.systemLanguage = deviceLanguage;
+		CultureInfo.CurrentCulture = deviceCulture;
 	}
 
 	// ---- helpers ------------------------------------------------------------------------
@@ -88,12 +90,13 @@ public class MenuTests : GameTest, IDisposable
 	public void TextsComeInTheDeviceLanguageUpperCasedWithItsCulture(SystemLanguage device, string play, string culture)
 	{
 		Application.systemLanguage = device;
+		CultureInfo.CurrentCulture = new CultureInfo("tr-TR"); // a device culture with its own casing of i
 		MainMenu();
 		Stats.AddGems(12345);
 		Assert.True(Shows(play));
 		Press("Button_Spells", 1);
 		Assert.True(Shows(12345.ToString("N0", new CultureInfo(culture))));
-		Assert.All(Engine.Gui.Where(d => d.kind == "label" && d.text != null), d => Assert.Equal(d.text.ToUpper(), d.text));
+		Assert.All(Engine.Gui.Where(d => d.kind == "label" && d.text != null), d => Assert.Equal(d.text.ToUpper(new CultureInfo(culture)), d.text));
 	}
 
 	// ---- 11. Main menu ------------------------------------------------------------------
