@@ -174,8 +174,9 @@ public class AmbientManager : MonoBehaviour
 							volumes[i].SetSecondaryLayer(SecondLayer);
 						}
 
-						// Everything on SecondLayer is left out of the main pass.
-						camera.cullingMask = ~(1 << SecondLayer);
+						// Everything on SecondLayer is left out of the main pass, as are the layers the
+						// camera itself leaves out.
+						camera.cullingMask = originalLayers & ~(1 << SecondLayer);
 					}
 				}
 			}

@@ -97,7 +97,7 @@ public class DirectionalAmbient : MonoBehaviour
 						uvy = uvy*2 - 1;
 						uvx = uvx*2 - 1;
 
-						var v = new Vector3(1.0f, -uvx, -uvy);
+						var v = new Vector3(-1.0f, -uvx, -uvy);
 						v.Normalize();
 
 						var c = cubemap.GetPixel(f, x, y);
@@ -118,7 +118,7 @@ public class DirectionalAmbient : MonoBehaviour
 						uvy = uvy*2 - 1;
 						uvx = uvx*2 - 1;
 
-						var v = new Vector3(-1.0f, -uvx, -uvy);
+						var v = new Vector3(1.0f, -uvx, -uvy);
 						v.Normalize();
 
 						var c = cubemap.GetPixel(f, x, y);

@@ -101,4 +101,13 @@ public class DynamicDirectionalAmbient : MonoBehaviour
 			previous = vol;
 		}
 	}
+
+	void OnDestroy()
+	{
+		// A destroyed object leaves its volume's list.
+		if (previous != null)
+		{
+			previous.RemoveObject(id);
+		}
+	}
 }

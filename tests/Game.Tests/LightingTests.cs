@@ -90,11 +90,12 @@ public class LightingTests : GameTest
 	[Fact]
 	public void CubemapFacesShareTheMultiplierAndGiveTheirDirections()
 	{
-		// Red on all six faces alike, green on the front face (+Z) only, blue on the top face (+Y) only
+		// Red on all six faces alike, green on the front (+Z) and right (+X) faces only, blue on the
+		// top face (+Y) only
 		Cubemap sky = new Cubemap(4);
 		for (int face = 0; face < 6; face++)
 		{
-			Color c = new Color(0.6f, (CubemapFace)face == CubemapFace.PositiveZ ? 1 : 0, (CubemapFace)face == CubemapFace.PositiveY ? 1 : 0, 1);
+			Color c = new Color(0.6f, (CubemapFace)face == CubemapFace.PositiveZ || (CubemapFace)face == CubemapFace.PositiveX ? 1 : 0, (CubemapFace)face == CubemapFace.PositiveY ? 1 : 0, 1);
 			for (int i = 0; i < 16; i++) sky.SetPixel((CubemapFace)face, i % 4, i / 4, c);
 		}
 		DirectionalAmbient da = Ambient(AmbientType.Cubemap, 2);
@@ -105,7 +106,7 @@ public class LightingTests : GameTest
 		Assert.Equal(8 * Unit * 0.6f * 2, Shader.GetGlobalVector("xNunity_SHAr").w, 4);
 		// A lit face's own axis leads its channel's terms; texel corners add a small slant
 		Vector4 green = Shader.GetGlobalVector("xNunity_SHAg"), blue = Shader.GetGlobalVector("xNunity_SHAb");
-		Assert.True(green.z > 0.2f && green.z > 3 * Mathf.Abs(green.x) && green.z > 3 * Mathf.Abs(green.y), "SHAg " + green);
+		Assert.True(green.z > 0.2f && Mathf.Abs(green.x - green.z) < 1e-4f && green.z > 2 * Mathf.Abs(green.y), "SHAg " + green);
 		Assert.True(blue.y > 0.2f && blue.y > 3 * Mathf.Abs(blue.x) && blue.y > 3 * Mathf.Abs(blue.z), "SHAb " + blue);
 	}
 
@@ -189,11 +190,27 @@ public class LightingTests : GameTest
 		Assert.Equal((2f, 1f, 0.5f), (mul.x, mul.y, mul.z));
 	}
 
+	[Fact]
+	public void LayersTheCameraLeavesOutStayOutOfEveryPass()
+	{
+		Rig();
+		Camera cam = Get<Camera>("Main Camera");
+		cam.cullingMask = ~(1 << 5);
+		GameObject.Find("Tree").layer = 5;
+		Engine.Frame();
+
+		Assert.Contains(Engine.Draws, d => d.name == "Barrel");
+		Assert.DoesNotContain(Engine.Draws, d => d.name == "Tree");
+		Assert.Equal(~(1 << 5) & ~(1 << 31), cam.cullingMask);
+	}
+
 	[Theory]
 	// The highest Level that its box touches, none once it touches none (mesh, skinned); while
 	// hidden (h) it keeps its volume
 	[InlineData("Barrel", 0, 1, "1 -1h -1 10", "High High Low -")]
 	[InlineData("Zombie", 0, 1, "1 -1 10", "High Low -")]
+	// Destroyed (d), it leaves its volume
+	[InlineData("Barrel", 0, 1, "1 d", "High -")]
 	// Equal Levels: it stays in the volume it was in, and leaves it once out of it
 	[InlineData("Barrel", 0, 0, "-1 1 3 1", "Low Low High High")]
 	public void MovingObjectFollowsTheVolumes(string name, int low, int high, string path, string expected)
@@ -205,8 +222,12 @@ public class LightingTests : GameTest
 		List<string> seen = new List<string>();
 		foreach (string x in path.Split(' '))
 		{
-			mover.GetComponent<Renderer>().enabled = !x.EndsWith("h");
-			mover.transform.localPosition = new Vector3(float.Parse(x.TrimEnd('h'), CultureInfo.InvariantCulture), 0, 0);
+			if (x == "d") Object.Destroy(mover);
+			else
+			{
+				mover.GetComponent<Renderer>().enabled = !x.EndsWith("h");
+				mover.transform.localPosition = new Vector3(float.Parse(x.TrimEnd('h'), CultureInfo.InvariantCulture), 0, 0);
+			}
 			Engine.Frame();
 			seen.Add(VolumesOf(name));
 		}
